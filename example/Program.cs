@@ -35,8 +35,8 @@ public static class Program {
 			Frames(float.Parse(words[1], CultureInfo.InvariantCulture), KeyCode.None);
 		else if (words[0] == "key")
 			Frames(0.04f, Enum.Parse<KeyCode>(words[1]));
-		else if (target == null)
-			Console.WriteLine("no active object named " + (words.Length > 1 ? words[1] : "") + "; commands: click NAME, slide NAME VALUE, key Escape, wait SECONDS");
+		else if (target == null || (words[0] != "click" && words[0] != "slide"))
+			Console.WriteLine("cannot do \"" + command + "\": no such command or no active object of that name; commands: click NAME, slide NAME VALUE, key Escape, wait SECONDS");
 		else {
 			if (words[0] == "slide")
 				target.GetComponent<UISlider>().sliderValue = float.Parse(words[2], CultureInfo.InvariantCulture);
