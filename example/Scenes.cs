@@ -7,7 +7,7 @@ using SWS;
 /// Objects are named after the field that holds them. No art: an object is a name, a position and its components.
 /// </summary>
 public static class Scenes {
-	public const int Passengers = 2;
+	const int Passengers = 2;
 
 	public static void Register () {
 		SceneManager.Scenes[0] = Menu;
