@@ -43,12 +43,11 @@ public class CarControles : MonoBehaviour {
 		else if(R_DSliderValue<0.5f)
 		{
 			_carMove.MotorTorque=-1;			
-			// The early return skips the throttle code below for that frame, so while reversing
-			// without reverse audio, MOve and SpeedBoost keep their previous values.
+			// The reverse sound plays only with sound on, the game running and the bus above speed 2.
 			if(PlayerPrefs.GetInt("Sound")==0 && Time.timeScale!=0 && _carMove.SpeedValue>2)
 			ReverseAudio.SetActive(true);
 			else
-			return;
+			ReverseAudio.SetActive(false);
 
 		}
 

@@ -33,10 +33,10 @@ public class GameplayUIController : MonoBehaviour {
 		UIEventListener.Get(Next_LevelUP).onClick+=MyClick;
 		UIEventListener.Get(Replay_LevelUP).onClick+=MyClick;
 		UIEventListener.Get(Home_LevelUP).onClick+=MyClick;
-		// Any nonzero DontRepeate clears itself and resets LeveltoUnlock to 1.
-		if(PlayerPrefs.GetInt("DontRepeate")!=0)
+		// On the first game DontRepeate is still 0: LeveltoUnlock starts at 1, once.
+		if(PlayerPrefs.GetInt("DontRepeate")==0)
 		{
-			PlayerPrefs.SetInt("DontRepeate",0);
+			PlayerPrefs.SetInt("DontRepeate",1);
 			PlayerPrefs.SetInt("LeveltoUnlock",1);
 		}
 		

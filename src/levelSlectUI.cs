@@ -184,10 +184,10 @@ public class levelSlectUI : MonoBehaviour {
 		// GetInt returns 0 when the key is missing. No case matches 0, so the buttons and locks
 		// keep their scene defaults.
 		levelID=PlayerPrefs.GetInt("LeveltoUnlock");
-		// Stored values above 9 are read as 9.
-		if(levelID>9)
+		// Stored values above 10 are read as 10.
+		if(levelID>10)
 		{
-			levelID=9;
+			levelID=10;
 		}
 		switch(levelID)
 		{

@@ -78,7 +78,7 @@ public class GameplayTests {
 
 	[Fact]
 	public void PassengersGetOffAtTheDropPointScoreAndTheNextLevelFollows () {
-		PickUp(("LeveltoUnlock", 1));
+		PickUp();
 		Drive("1", "0.4");
 		Assert.True(Until(() => Door("OpenDoor")));
 		Assert.True(Until(() => On("PassengerOut1") && On("PassengerOut2")));

@@ -58,7 +58,7 @@ public class RuleTests {
 	[Fact]
 	public void LevelsUnlockOnlyFromTheNewestUnlockedLevel () {
 		foreach (int unlocked in new[] { 3, 1 }) {
-			Load(1, ("LeveltoUnlock", unlocked));
+			Load(1, ("DontRepeate", 1), ("LeveltoUnlock", unlocked));
 			Get<GameplayUIController>("UIRoot").LevelUPPanelActive();
 			Program.Do("click Home_LevelUP");
 			Assert.True(On("MainMenuePanel"));
@@ -67,13 +67,13 @@ public class RuleTests {
 	}
 
 	[Fact]
-	public void UnlockedLevelsAboveNineReadAsNineAndNoneKeepsTheDefaults () {
-		Load(0, ("LeveltoUnlock", 12));
+	public void UnlockedLevelsAboveTenReadAsTenAndNoneKeepsTheDefaults () {
+		Load(0, ("LeveltoUnlock", 11));
 		Program.Do("click PlayButton");
 		Program.Do("click StartButton");
-		Assert.True(On("L9Button") && On("Lock10"));
-		Assert.False(On("L10Button") || On("Lock9"));
-		Assert.Equal(0, PlayerPrefs.GetInt("Level_10"));
+		Assert.True(On("L10Button"));
+		Assert.False(On("Lock10"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level_10"));
 		Load(0);
 		Program.Do("click PlayButton");
 		Program.Do("click StartButton");
@@ -99,15 +99,16 @@ public class RuleTests {
 	}
 
 	[Fact]
-	public void ReverseWithoutSoundKeepsTheLastThrottle () {
+	public void ReverseStartsFromAStandstillAndWithoutSound () {
 		Load(1, ("Sound", 1));
 		Drive("1", "0.5");
-		Program.Do("wait 0.5");
+		Program.Do("wait 1");
+		Program.Do("slide Race_Slider 0");
 		Drive("0", "1");
 		float from = BusZ;
 		Program.Do("wait 0.5");
-		Assert.Equal(" 12", Get<UILabel>("SpeedLabel").text);
-		Assert.Equal(from - 6, BusZ, 0.5f);
+		Assert.Equal(" 24", Get<UILabel>("SpeedLabel").text);
+		Assert.Equal(from - 12, BusZ, 1f);
 		Assert.False(On("ReverseAudio"));
 	}
 }
