@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Game;
 
-// The gameplay scene's jobs, as a player does them.
+// The gameplay scene, as a player plays it.
 public class GameplayTests {
 	[Fact]
 	public void LevelNumberSwitchesOnItsSceneryAndRoute () {

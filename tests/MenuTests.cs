@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Game;
 
-// The menu scene's jobs, as a player does them.
+// The menu scene, as a player uses it.
 public class MenuTests {
 	[Fact]
 	public void PlayOpensTheBusColourPanelAndAsksForAds () {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Game;
 
-// The rules, branches and error paths that the jobs rest on.
+// The rules, branches and error paths that the game rests on.
 public class RuleTests {
 	[Fact]
 	public void ScoreAddsFiftyToTheRunItsValueToTheTotalAndKeepsTheHighScore () {
